@@ -1,0 +1,46 @@
+using System;
+using System.Threading;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Documents;
+using Xunit;
+
+namespace WpfApp1.Tests
+{
+    public class MainWindowTests
+    {
+        [Fact]
+        public void SubmitListsEachXAndYForAxisAndSigma()
+        {
+            string text = null;
+            Exception error = null;
+            var thread = new Thread(() =>
+            {
+                try
+                {
+                    var window = new MainWindow();
+                    ((TextBox)window.FindName("uval")).Text = "1";
+                    ((TextBox)window.FindName("vval")).Text = "1";
+                    ((TextBox)window.FindName("wval")).Text = "1";
+                    ((TextBox)window.FindName("sigma")).Text = "3";
+                    ((Button)window.FindName("submitButton")).RaiseEvent(new RoutedEventArgs(ButtonBase.ClickEvent));
+                    var result = (RichTextBox)window.FindName("result");
+                    text = new TextRange(result.Document.ContentStart, result.Document.ContentEnd).Text;
+                }
+                catch (Exception e)
+                {
+                    error = e;
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+
+            Assert.Null(error);
+            Assert.Contains("Y = 1;  X = 0;  Θ =180.00°", text);
+            Assert.Contains("Y = 1;  X = 3;  Θ =60", text);
+            Assert.Contains("There are/is 7 combination(s)", text);
+        }
+    }
+}
