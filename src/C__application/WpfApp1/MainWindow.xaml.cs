@@ -22,10 +22,11 @@ namespace WpfApp1
 
         protected void submitButton_Click(object sender, RoutedEventArgs e)
         {
-            u = Convert.ToInt32(uval.Text);
-            v = Convert.ToInt32(vval.Text);
-            w = Convert.ToInt32(wval.Text);
-            sig = Convert.ToInt32(sigma.Text);
+            if (!int.TryParse(uval.Text, out u) || !int.TryParse(vval.Text, out v) || !int.TryParse(wval.Text, out w) || !int.TryParse(sigma.Text, out sig))
+            {
+                result.AppendText("\r\n Please enter whole numbers for U, V, W and Σ.\r\n");
+                return;
+            }
             n = u * u + v * v + w * w;
             count = 0;
             result.AppendText("\r\n For misorientation axis: (U V W ) =(" + u.ToString() + " " + v.ToString() + " " + w.ToString() + ") AND Σ = " + sig.ToString() + "\r\n");
