@@ -40,7 +40,7 @@ namespace WpfApp1
                         {
                             if (a != 0)
                             {
-                                theta = 114.592 * Math.Atan(((float)b / (float)a) * Math.Sqrt(n));
+                                theta = 114.592 * Math.Atan(((float)b / a) * Math.Sqrt(n));
                                 result.AppendText("Y = " + b.ToString() + ";  X = " + a.ToString() + ";  Θ =" + theta.ToString() + "°\r\n");
                                 count++;
                             }
@@ -65,7 +65,7 @@ namespace WpfApp1
                         {
                             if (a != 0)
                             {
-                                theta = 114.592 * Math.Atan((float)b / (float)a * Math.Sqrt(n));
+                                theta = 114.592 * Math.Atan((float)b / a * Math.Sqrt(n));
                                 result.AppendText("Y = " + b.ToString() + ";  X = " + a.ToString() + ";  Θ =" + theta.ToString() + "°\r\n");
                                 count++;
                             }
